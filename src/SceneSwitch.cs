@@ -1,0 +1,53 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+/// <summary>
+/// After 4 seconds it advances on a win or loads scene 13 on a loss. It never picks the current
+/// scene or the last two scenes chosen.
+/// </summary>
+public class SceneSwitch : MonoBehaviour
+{
+    private const int FIRSTSCENE=2;
+    private const int LASTSCENE=12;
+    private int thisSceneNum;
+    public static int knScene;
+    public static int ttScene;
+    float timer;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        timer=0;
+        thisSceneNum=SceneManager.GetActiveScene().buildIndex;
+        
+       
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+        timer+=Time.deltaTime;
+        if(timer>=4){
+                if(Score.win){
+                System.Random r=new System.Random();
+                int num=thisSceneNum;
+                // Next(2,13) gives 2..12. Three scenes are excluded, so at least 8 candidates
+                // remain.
+                while(num==thisSceneNum || num==knScene || num==ttScene ){
+                num=r.Next(2, 13);
+                }
+                    Score.score++;
+                    print(Score.score);
+                    // This shifts the history of the last two scenes. The fields are static so
+                    // they survive scene loads.
+                    ttScene=knScene;
+                    knScene=num;
+                SceneManager.LoadScene(num);
+                }     
+                else{
+                  SceneManager.LoadScene(13);
+                }
+        }
+
+    }
+}
