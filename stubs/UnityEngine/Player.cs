@@ -66,7 +66,7 @@ namespace UnityEngine
             Input.held = new HashSet<KeyCode>(keys);
             time += deltaTime;
             List<MonoBehaviour> scripts = Scripts();
-            foreach (MonoBehaviour script in scripts.Where(s => s.gameObject.activeInHierarchy))
+            foreach (MonoBehaviour script in scripts)
             {
                 Awake(script);
                 if (!script.started && script.gameObject.activeInHierarchy)
