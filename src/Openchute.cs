@@ -26,18 +26,19 @@ public class OpenChute : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-       // Once gravity is zeroed, a faller below -4 stays splatted and win stays false.
-       if(this.transform.position.y<-4){
+       // Only a faller still falling under gravity splats below -4; an open chute zeroes it.
+       if(this.transform.position.y<-4 && rb.gravityScale!=0){
             sr.sprite=splat;
             rb.gravityScale=0;
             Score.win=false;
         }
     }
     /// <summary>
-    /// This does not check for an earlier splat. Calling it after landing still sets win to true.
+    /// Opening below -4 is too late and does nothing, so a splat stays a loss.
     /// </summary>
     public void opened(){
         
+            if(this.transform.position.y<-4) return;
             sr.sprite=para;
             rb.gravityScale=0;
             rb.velocity=new Vector2(0, -1);

@@ -230,10 +230,11 @@ public class Jobs
     [Fact]
     public void OpenChuteWinsWhenOpenedInTimeAndSplatsOtherwise()
     {
-        Play("scene 9", "wait 0.5", "click opened", "wait 3.4");
+        // Opened at y = -2.6, the chute still drifts below -4 before the 4-second check.
+        Play("scene 9", "wait 1.6", "click opened", "wait 2.3");
         Assert.True(Score.win);
         Assert.Equal("para", Find("faller").GetComponent<SpriteRenderer>().sprite.name);
-        Play("scene 9", "wait 2");
+        Play("scene 9", "wait 2", "click opened");
         Assert.False(Score.win);
         Assert.Equal("splat", Find("faller").GetComponent<SpriteRenderer>().sprite.name);
     }
