@@ -9,8 +9,8 @@ public class SceneSwitch : MonoBehaviour
     private const int FIRSTSCENE=2;
     private const int LASTSCENE=12;
     private int thisSceneNum;
-    public static int knScene;
-    public static int ttScene;
+    public static int lastScene;
+    public static int sceneBeforeLast;
     float timer;
 
     // Start is called before the first frame update
@@ -33,15 +33,15 @@ public class SceneSwitch : MonoBehaviour
                 int num=thisSceneNum;
                 // Next(2,13) gives 2..12. Three scenes are excluded, so at least 8 candidates
                 // remain.
-                while(num==thisSceneNum || num==knScene || num==ttScene ){
+                while(num==thisSceneNum || num==lastScene || num==sceneBeforeLast ){
                 num=r.Next(2, 13);
                 }
                     Score.score++;
                     print(Score.score);
                     // This shifts the history of the last two scenes. The fields are static so
                     // they survive scene loads.
-                    ttScene=knScene;
-                    knScene=num;
+                    sceneBeforeLast=lastScene;
+                    lastScene=num;
                 SceneManager.LoadScene(num);
                 }     
                 else{

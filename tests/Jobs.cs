@@ -14,7 +14,7 @@ public class Jobs
     {
         Scenes.Register();
         Score.score = 0;
-        SceneSwitch.knScene = SceneSwitch.ttScene = 0;
+        SceneSwitch.lastScene = SceneSwitch.sceneBeforeLast = 0;
     }
 
     private static void Play(params string[] commands)
@@ -76,15 +76,15 @@ public class Jobs
         for (int i = 0; i < 20; i++)
         {
             Score.score = 3;
-            SceneSwitch.knScene = 8;
-            SceneSwitch.ttScene = 9;
+            SceneSwitch.lastScene = 8;
+            SceneSwitch.sceneBeforeLast = 9;
             Play("scene 5", "wait 3.9");
             Assert.Equal(5, Player.buildIndex);
             Play("wait 0.2");
             Assert.Equal(4, Score.score);
             Assert.InRange(Player.buildIndex, 2, 12);
             Assert.DoesNotContain(Player.buildIndex, new[] { 5, 8, 9 });
-            Assert.Equal((Player.buildIndex, 8), (SceneSwitch.knScene, SceneSwitch.ttScene));
+            Assert.Equal((Player.buildIndex, 8), (SceneSwitch.lastScene, SceneSwitch.sceneBeforeLast));
         }
     }
 
