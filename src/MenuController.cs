@@ -15,7 +15,7 @@ public class MenuController : MonoBehaviour
     private const int LASTSCENE=6;
     private int thisSceneNum;
     public GameObject credit;
-    private bool test;
+    private bool credits;
     
     // Start is called before the first frame update
     void Start()
@@ -80,13 +80,13 @@ public class MenuController : MonoBehaviour
         }
     }
     public void cred(){
-        if(test==true){
-            test=false;
+        if(credits==true){
+            credits=false;
         
             credit.SetActive(false);
         }
         else{
-            test=true;
+            credits=true;
             credit.SetActive(true);
         }
     }
