@@ -42,7 +42,7 @@ public class MenuController : MonoBehaviour
         System.Random r=new System.Random();
         int num=thisSceneNum;
         while(num==thisSceneNum){
-            num=r.Next(2, 7);
+            num=r.Next(FIRSTSCENE, LASTSCENE+1);
             
         }
         SceneManager.LoadScene(num);

@@ -31,10 +31,10 @@ public class SceneSwitch : MonoBehaviour
                 if(Score.win){
                 System.Random r=new System.Random();
                 int num=thisSceneNum;
-                // Next(2,13) gives 2..12. Three scenes are excluded, so at least 8 candidates
-                // remain.
+                // This gives FIRSTSCENE..LASTSCENE, 2..12. Three scenes are excluded, so at least 8
+                // candidates remain.
                 while(num==thisSceneNum || num==lastScene || num==sceneBeforeLast ){
-                num=r.Next(2, 13);
+                num=r.Next(FIRSTSCENE, LASTSCENE+1);
                 }
                     Score.score++;
                     print(Score.score);
