@@ -20,8 +20,7 @@ public class SniperDeath : MonoBehaviour
     private void OnTriggerEnter2D(Collider2D collider){
 
         if(collider.tag=="Target"){
-            GameObject a=collider.transform.root.gameObject;
-            Destroy(a);
+            Destroy(collider.transform.root.gameObject);
             deadbody.SetActive(true);
             Score.win=true;
         }
